@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using BaseParams.Attributes;
+using IRepository.Interface;
+using IRepository.ExecuteResult;
+using System.Data.OracleClient;
+using System.Data;
+using System.Configuration;
+using System.Reflection;
+
+namespace IRepository.Imps
+{
+    /// <summary>
+    /// IDBRepository Interface Implement
+    /// </summary>
+    [DBTypeAttributes("Oracle")]
+    public class OracleRepository : IDBRepository
+    {
+        /// <summary>
+        /// One connection per instance; the ExecuteScalar, ExecuteNonQuery, ExecuteEntity and
+        /// ExecuteList methods dispose it when they finish.
+        /// </summary>
+        private OracleConnection _con;
+
+        //initialize database connect when the implement is new
+        public OracleRepository(string db)
+        {
+            // The configured database type also names the connection string entry, e.g. "Oracle"
+            // reads ConnectionStrings["Oracle"].
+            _con = new OracleConnection(ConfigurationManager.ConnectionStrings[db].ToString());
+        }
+
+        #region IDBRepository Member
+        //implement interface methods
+        public int ExecuteScalar(string commandText, CommandType commandType, params OracleParameter[] param)
+        {
+            int result = 0;
+            // Disposing this alias disposes the shared field, so a connection disposed here cannot
+            // be opened again.
+            using (OracleConnection _con = this._con)
+            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            {
+                try
+                {
+                    _cmd.CommandType = commandType;
+                    _cmd.Parameters.AddRange(param);
+                    this._con.Open();
+                    result = Convert.ToInt32(_cmd.ExecuteScalar());
+                }
+                catch
+                {
+                    // Any failure, including a null scalar result, is reported as 0,
+                    // indistinguishable from a real zero.
+                    result = 0;
+                }
+            }
+            return result;
+        }
+
+        public int ExecuteNonQuery(string commandText, CommandType commandType, params OracleParameter[] param)
+        {
+            int result = 0;
+            using (OracleConnection _con = this._con)
+            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            {
+                try
+                {
+                    _cmd.CommandType = commandType;
+                    _cmd.Parameters.AddRange(param);
+                    this._con.Open();
+                    // Returns rows affected; stays 0 when the command throws.
+                    result = _cmd.ExecuteNonQuery();
+                }
+                catch { }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Maps the current row onto a new T by matching column names to public property names
+        /// without regard to case; T needs a public parameterless constructor.
+        /// </summary>
+        private static T ExecuteDataReader<T>(IDataReader reader)
+        {
+            T ent = default(T);
+            try
+            {
+                Type t = typeof(T);
+                ent = (T)Activator.CreateInstance(t);
+                PropertyInfo[] RangList = t.GetProperties();
+                foreach (PropertyInfo prop in RangList)
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        string fielName = reader.GetName(i);
+                        if (fielName.ToLower() == prop.Name.ToLower())
+                        {
+                            object value = reader[prop.Name];
+                            // Null database values leave the property at its default instead of
+                            // assigning DBNull.
+                            if (value == null || value == System.DBNull.Value)    // 表中没有此列 or 表中字段为 null
+                                break;
+                            // The column type must be assignable to the property type; a mismatch
+                            // ends the mapping and returns the partly filled object.
+                            prop.SetValue(ent, value, null);
+                            break;
+                        }
+                    }
+                }
+            }
+            catch{}
+            return ent;
+        }
+
+        public T ExecuteEntity<T>(string commandText, CommandType commandType, params OracleParameter[] param)
+        {
+            // Stays default(T) when no rows come back.
+            T tmpEnt = default(T);
+            using (OracleConnection _con = this._con)
+            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            {
+                _cmd.CommandType = commandType;
+                _cmd.Parameters.AddRange(param);
+                this._con.Open();
+                using (OracleDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
+                {
+                    // Each row overwrites the previous one, so only the last row is returned.
+                    while (reader.Read())
+                    {
+                        tmpEnt = ExecuteDataReader<T>(reader);
+                    }
+                }
+            }
+            return tmpEnt;
+        }
+
+        public List<T> ExecuteList<T>(string commandText, CommandType commandType, params OracleParameter[] param)
+        {
+            List<T> tmpList = new List<T>();
+            using (OracleConnection _con = this._con)
+            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            {
+                try
+                {
+                    _cmd.CommandType = commandType;
+                    _cmd.Parameters.AddRange(param);
+                    this._con.Open();
+                    using (OracleDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
+                    {
+                        while (reader.Read())
+                        {
+                            T tmpEnt = ExecuteDataReader<T>(reader);
+                            tmpList.Add(tmpEnt);
+                        }
+                    }
+                }
+                catch
+                {
+                    // Null, not an empty list, signals failure; an empty list means no rows.
+                    tmpList = null;
+                }
+            }
+            return tmpList;
+        }
+
+
+        public override ExeRes ExecuteSql(string sqlStatement)
+        {
+            ExeRes res = new ExeRes();
+            OracleTransaction _trans = null;
+            try
+            {
+                if (_con.Equals(null))
+                {
+                    res.Code = 0;
+                    res.Message = "Database Connection Is Null";
+                    res.Result = null;
+                }
+                else if (_con.State == ConnectionState.Connecting)
+                    throw new Exception("Connecting Database...Tip: Check Whether The Connection Is Configured Correctly Or Network Congestion");
+                else if (string.IsNullOrEmpty(sqlStatement))
+                {
+                    res.Code = 0;
+                    res.Message = "Sql Is Empty";
+                    res.Result = null;
+                    return res;
+                }
+                else
+                {
+                    this._con.Open();
+                }
+
+                // Statements shorter than six characters after leading spaces make Substring
+                // throw, which the OracleException handler does not catch.
+                if (sqlStatement.TrimStart().Substring(0, 6).ToUpper().Equals("SELECT"))
+                {
+                    DataTable table = new DataTable();
+                    OracleDataAdapter da = new OracleDataAdapter(sqlStatement, this._con);
+                    da.Fill(table);
+                    res.Code = 1;
+                    res.Message = "Query Sql Execute Success";
+                    res.Result = table;
+                }
+                else
+                {
+                    // Only non-query statements run in a transaction; a failure rolls back before
+                    // the connection closes.
+                    _trans = this._con.BeginTransaction();
+                    OracleCommand cmd = new OracleCommand(sqlStatement, this._con, _trans);
+                    int result = cmd.ExecuteNonQuery();
+                    res.Code = 1;
+                    res.Message = "NonQuery Sql Execute Success:[" + result.ToString() + "] Rows Effected";
+                    res.Result = null;
+                    _trans.Commit();
+                }
+                this._con.Close();
+            }
+            catch (OracleException e)
+            {
+                res.Code = 0;
+                res.Message = "Database Exception:" + e.Message;
+                res.Result = null;
+                if (_trans != null)
+                {
+                    _trans.Rollback();
+                    res.Message += ":Datas Rollback";
+                }
+                // Other exception types skip this close and propagate to the caller.
+                this._con.Close();
+            }
+            return res;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using BaseParams.Attributes;
+using IRepository.Interface;
+using System.Data.SqlClient;
+using IRepository.ExecuteResult;
+using System.Configuration;
+using System.Data;
+using System.Reflection;
+
+namespace IRepository.Imps
+{
+    /// <summary>
+    /// IDBRepository Interface Implement
+    /// </summary>
+    [DBTypeAttributes("Sqlserver")]
+    public class SqlserverRepository : IDBRepository
+    {
+        private SqlConnection _con;
+
+        //initialize database connect when the implement is new
+        public SqlserverRepository(string db)
+        {
+            // The configured database type also names the connection string entry, e.g.
+            // "Sqlserver" reads ConnectionStrings["Sqlserver"].
+            _con = new SqlConnection(ConfigurationManager.ConnectionStrings[db].ToString());
+        }
+
+        #region IDBRepository Member
+        //implement interface methods
+        public int ExecuteScalar(string commandText, CommandType commandType, params SqlParameter[] param)
+        {
+            int result = 0;
+            // Disposing this alias disposes the shared field, so a connection disposed here cannot
+            // be opened again.
+            using (SqlConnection _con = this._con)
+            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            {
+                try
+                {
+                    _cmd.CommandType = commandType;
+                    _cmd.Parameters.AddRange(param);
+                    this._con.Open();
+                    result = Convert.ToInt32(_cmd.ExecuteScalar());
+                }
+                catch
+                {
+                    // Any failure, including a null scalar result, is reported as 0,
+                    // indistinguishable from a real zero.
+                    result = 0;
+                }
+            }
+            return result;
+        }
+
+        public int ExecuteNonQuery(string commandText, CommandType commandType, params SqlParameter[] param)
+        {
+            int result = 0;
+            using (SqlConnection _con = this._con)
+            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            {
+                try
+                {
+                    _cmd.CommandType = commandType;
+                    _cmd.Parameters.AddRange(param);
+                    this._con.Open();
+                    result = _cmd.ExecuteNonQuery();
+                }
+                catch { }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Maps the current row onto a new T by matching column names to public property names
+        /// without regard to case; T needs a public parameterless constructor.
+        /// </summary>
+        private static T ExecuteDataReader<T>(IDataReader reader)
+        {
+            T ent = default(T);
+            try
+            {
+                Type t = typeof(T);
+                ent = (T)Activator.CreateInstance(t);
+                PropertyInfo[] RangList = t.GetProperties();
+                foreach (PropertyInfo prop in RangList)
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        string fielName = reader.GetName(i);
+                        if (fielName.ToLower() == prop.Name.ToLower())
+                        {
+                            object value = reader[prop.Name];
+                            // Null database values leave the property at its default instead of
+                            // assigning DBNull.
+                            if (value == null || value == System.DBNull.Value)    // 表中没有此列 or 表中字段为 null
+                                break;
+                            prop.SetValue(ent, value, null);
+                            break;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+
+            }
+            return ent;
+        }
+
+        public T ExecuteEntity<T>(string commandText, CommandType commandType, params SqlParameter[] param)
+        {
+            T tmpEnt = default(T);
+            using (SqlConnection _con = this._con)
+            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            {
+                _cmd.CommandType = commandType;
+                _cmd.Parameters.AddRange(param);
+                this._con.Open();
+                using (SqlDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
+                {
+                    while (reader.Read())
+                    {
+                        // Each row overwrites the previous one, so only the last row is returned.
+                        tmpEnt = ExecuteDataReader<T>(reader);
+                    }
+                }
+            }
+            return tmpEnt;
+        }
+
+        public List<T> ExecuteList<T>(string commandText, CommandType commandType, params SqlParameter[] param)
+        {
+            List<T> tmpList = new List<T>();
+            using (SqlConnection _con = this._con)
+            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            {
+                try
+                {
+                    _cmd.CommandType = commandType;
+                    _cmd.Parameters.AddRange(param);
+                    this._con.Open();
+                    using (SqlDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
+                    {
+                        while (reader.Read())
+                        {
+                            T tmpEnt = ExecuteDataReader<T>(reader);
+                            tmpList.Add(tmpEnt);
+                        }
+                    }
+                }
+                catch
+                {
+                    // Null, not an empty list, signals failure; an empty list means no rows.
+                    tmpList = null;
+                }
+            }
+            return tmpList;
+        }
+
+
+        public override ExeRes ExecuteSql(string sqlStatement)
+        {
+            ExeRes res = new ExeRes();
+            SqlTransaction trans = null;
+            try
+            {
+                if (_con.Equals(null))
+                {
+                    res.Code = 0;
+                    res.Message = "Database Connection Is Null";
+                    res.Result = null;
+                }
+                else if (string.IsNullOrEmpty(sqlStatement))
+                {
+                    res.Code = 0;
+                    res.Message = "Sql Is Empty";
+                    res.Result = null;
+                    return res;
+                }
+                else
+                {
+                    this._con.Open();
+                }
+
+                // Classification looks only at the first six characters, so "select" in any case
+                // counts as a query.
+                if (sqlStatement.TrimStart().Substring(0, 6).ToUpper().Equals("SELECT"))
+                {
+                    DataTable table = new DataTable();
+                    SqlDataAdapter da = new SqlDataAdapter(sqlStatement, this._con);
+                    da.Fill(table);
+                    res.Code = 1;
+                    res.Message = "Query Sql Execute Success";
+                    res.Result = table;
+                }
+                else
+                {
+                    // Non-query statements commit only after ExecuteNonQuery returns; a
+                    // SqlException rolls back.
+                    trans = this._con.BeginTransaction();
+                    SqlCommand cmd = new SqlCommand(sqlStatement, this._con, trans);
+                    int result = cmd.ExecuteNonQuery();
+                    res.Code = 1;
+                    res.Message = "NonQuery Sql Execute Success:[" + result.ToString() + "] Rows Effected";
+                    res.Result = null;
+                    trans.Commit();
+                }
+                this._con.Close();
+            }
+            catch (SqlException e)
+            {
+                res.Code = 0;
+                res.Message = "Database Exception:" + e.Message;
+                res.Result = null;
+                if (trans != null)
+                {
+                    trans.Rollback();
+                    res.Message += ":Datas Rollback";
+                }
+                // Other exception types skip this close and propagate to the caller.
+                this._con.Close();
+            }
+            return res;
+        }
+
+        #endregion
+    }
+}
