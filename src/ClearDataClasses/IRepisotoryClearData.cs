@@ -1,4 +1,3 @@
-using Common;
 using System.Threading.Tasks;
 
 namespace IRepository.ClearDataClasses

@@ -1,5 +1,3 @@
-using Common.DepartmentClasses;
-using Common.EmailClasses;
 using System;
 
 namespace IRepository.EmailRepisotoryClasses
