@@ -28,6 +28,8 @@ namespace IRepository.Tests
             public double Amount { get; set; }
         }
 
+        private static SqlserverRepository Handler => (SqlserverRepository)IDBRepository.GetCommandInstance();
+
         private static ExeRes Run(string sql)
         {
             return IDBRepository.GetCommandInstance().ExecuteSql(sql);
@@ -79,9 +81,9 @@ namespace IRepository.Tests
         {
             Run("create table till(id int, amount float)");
 
-            int inserted = new SqlserverRepository("Sqlserver").ExecuteNonQuery("insert into till values (@id, @amount)", CommandType.Text,
+            int inserted = Handler.ExecuteNonQuery("insert into till values (@id, @amount)", CommandType.Text,
                 new SqlParameter("@id", 7), new SqlParameter("@amount", 3.5));
-            int count = new SqlserverRepository("Sqlserver").ExecuteScalar("select count(*) from till where amount > @min", CommandType.Text,
+            int count = Handler.ExecuteScalar("select count(*) from till where amount > @min", CommandType.Text,
                 new SqlParameter("@min", 1.0));
 
             Assert.Equal(1, inserted);
@@ -94,9 +96,9 @@ namespace IRepository.Tests
             Run("create table basket(ID int, NAME nvarchar(20), amount float)");
             Run("insert into basket values (1, 'milk', 1.5), (2, null, null)");
 
-            List<Sale> sales = new SqlserverRepository("Sqlserver").ExecuteList<Sale>("select * from basket where id >= @id order by id",
+            List<Sale> sales = Handler.ExecuteList<Sale>("select * from basket where id >= @id order by id",
                 CommandType.Text, new SqlParameter("@id", 1));
-            List<Sale> failed = new SqlserverRepository("Sqlserver").ExecuteList<Sale>("select * from missing", CommandType.Text);
+            List<Sale> failed = Handler.ExecuteList<Sale>("select * from missing", CommandType.Text);
 
             Assert.Equal(new[] { 1, 2 }, sales.Select(sale => sale.Id));
             Assert.Equal("milk", sales[0].Name);
@@ -112,11 +114,25 @@ namespace IRepository.Tests
             Run("create table receipt(id int, name nvarchar(20), amount float)");
             Run("insert into receipt values (1, 'bread', 0.9), (2, 'jam', 2.25)");
 
-            Sale sale = new SqlserverRepository("Sqlserver").ExecuteEntity<Sale>("select * from receipt where name = @name",
+            Sale sale = Handler.ExecuteEntity<Sale>("select * from receipt where name = @name",
                 CommandType.Text, new SqlParameter("@name", "jam"));
 
             Assert.Equal(2, sale.Id);
             Assert.Equal(2.25, sale.Amount);
+        }
+
+        [Fact]
+        public void CachedHandlerStaysUsableAfterTypedHelpers()
+        {
+            Run("create table drawer(id int)");
+
+            int inserted = Handler.ExecuteNonQuery("insert into drawer values (@id)", CommandType.Text, new SqlParameter("@id", 1));
+            int count = Handler.ExecuteScalar("select count(*) from drawer", CommandType.Text);
+            ExeRes select = Run("select * from drawer");
+
+            Assert.Equal(1, inserted);
+            Assert.Equal(1, count);
+            Assert.Single(((DataTable)select.Result).Rows);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace IRepository.Imps
     {
         /// <summary>
         /// One connection per instance; the ExecuteScalar, ExecuteNonQuery, ExecuteEntity and
-        /// ExecuteList methods dispose it when they finish.
+        /// ExecuteList methods each work on a copy of it, which they dispose when they finish.
         /// </summary>
         private OracleConnection _con;
 
@@ -35,16 +35,16 @@ namespace IRepository.Imps
         public int ExecuteScalar(string commandText, CommandType commandType, params OracleParameter[] param)
         {
             int result = 0;
-            // Disposing this alias disposes the shared field, so a connection disposed here cannot
-            // be opened again.
-            using (OracleConnection _con = this._con)
-            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            // Each helper works on its own copy of the handler's connection and disposes only
+            // that copy, so the handler's connection stays usable.
+            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    this._con.Open();
+                    _con.Open();
                     result = Convert.ToInt32(_cmd.ExecuteScalar());
                 }
                 catch
@@ -60,14 +60,14 @@ namespace IRepository.Imps
         public int ExecuteNonQuery(string commandText, CommandType commandType, params OracleParameter[] param)
         {
             int result = 0;
-            using (OracleConnection _con = this._con)
-            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    this._con.Open();
+                    _con.Open();
                     // Returns rows affected; stays 0 when the command throws.
                     result = _cmd.ExecuteNonQuery();
                 }
@@ -116,12 +116,12 @@ namespace IRepository.Imps
         {
             // Stays default(T) when no rows come back.
             T tmpEnt = default(T);
-            using (OracleConnection _con = this._con)
-            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
             {
                 _cmd.CommandType = commandType;
                 _cmd.Parameters.AddRange(param);
-                this._con.Open();
+                _con.Open();
                 using (OracleDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 {
                     // Each row overwrites the previous one, so only the last row is returned.
@@ -137,14 +137,14 @@ namespace IRepository.Imps
         public List<T> ExecuteList<T>(string commandText, CommandType commandType, params OracleParameter[] param)
         {
             List<T> tmpList = new List<T>();
-            using (OracleConnection _con = this._con)
-            using (OracleCommand _cmd = new OracleCommand(commandText, this._con))
+            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    this._con.Open();
+                    _con.Open();
                     using (OracleDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                     {
                         while (reader.Read())

@@ -31,16 +31,16 @@ namespace IRepository.Imps
         public int ExecuteScalar(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             int result = 0;
-            // Disposing this alias disposes the shared field, so a connection disposed here cannot
-            // be opened again.
-            using (SqlConnection _con = this._con)
-            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            // Each helper works on its own copy of the handler's connection and disposes only
+            // that copy, so the handler's connection stays usable.
+            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    this._con.Open();
+                    _con.Open();
                     result = Convert.ToInt32(_cmd.ExecuteScalar());
                 }
                 catch
@@ -56,14 +56,14 @@ namespace IRepository.Imps
         public int ExecuteNonQuery(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             int result = 0;
-            using (SqlConnection _con = this._con)
-            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    this._con.Open();
+                    _con.Open();
                     result = _cmd.ExecuteNonQuery();
                 }
                 catch { }
@@ -111,12 +111,12 @@ namespace IRepository.Imps
         public T ExecuteEntity<T>(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             T tmpEnt = default(T);
-            using (SqlConnection _con = this._con)
-            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
             {
                 _cmd.CommandType = commandType;
                 _cmd.Parameters.AddRange(param);
-                this._con.Open();
+                _con.Open();
                 using (SqlDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 {
                     while (reader.Read())
@@ -132,14 +132,14 @@ namespace IRepository.Imps
         public List<T> ExecuteList<T>(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             List<T> tmpList = new List<T>();
-            using (SqlConnection _con = this._con)
-            using (SqlCommand _cmd = new SqlCommand(commandText, this._con))
+            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    this._con.Open();
+                    _con.Open();
                     using (SqlDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                     {
                         while (reader.Read())
