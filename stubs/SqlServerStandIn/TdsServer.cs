@@ -3,7 +3,6 @@
 // PRELOGIN (no encryption), LOGIN7 (any user), SQL batches, sp_executesql calls and the
 // transaction manager's begin, commit and rollback, and nothing more.
 using System;
-using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Net;
