@@ -77,6 +77,17 @@ namespace IRepository.Tests
         }
 
         [Fact]
+        public void ShortStatementFailsAsADatabaseErrorAndLeavesTheHandlerUsable()
+        {
+            ExeRes res = Run("sel");
+
+            Assert.Equal(0, res.Code);
+            Assert.StartsWith("Database Exception:", res.Message);
+            Assert.EndsWith(":Datas Rollback", res.Message);
+            Assert.Equal(1, Run("select 1 as one").Code);
+        }
+
+        [Fact]
         public void ExecuteScalarAndExecuteNonQueryTakeParameters()
         {
             Run("create table till(id int, amount float)");

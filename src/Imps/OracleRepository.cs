@@ -190,9 +190,7 @@ namespace IRepository.Imps
                     this._con.Open();
                 }
 
-                // Statements shorter than six characters after leading spaces make Substring
-                // throw, which the OracleException handler does not catch.
-                if (sqlStatement.TrimStart().Substring(0, 6).ToUpper().Equals("SELECT"))
+                if (sqlStatement.TrimStart().ToUpper().StartsWith("SELECT"))
                 {
                     DataTable table = new DataTable();
                     OracleDataAdapter da = new OracleDataAdapter(sqlStatement, this._con);
@@ -213,7 +211,6 @@ namespace IRepository.Imps
                     res.Result = null;
                     _trans.Commit();
                 }
-                this._con.Close();
             }
             catch (OracleException e)
             {
@@ -225,7 +222,9 @@ namespace IRepository.Imps
                     _trans.Rollback();
                     res.Message += ":Datas Rollback";
                 }
-                // Other exception types skip this close and propagate to the caller.
+            }
+            finally
+            {
                 this._con.Close();
             }
             return res;

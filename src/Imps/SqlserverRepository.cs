@@ -185,7 +185,7 @@ namespace IRepository.Imps
 
                 // Classification looks only at the first six characters, so "select" in any case
                 // counts as a query.
-                if (sqlStatement.TrimStart().Substring(0, 6).ToUpper().Equals("SELECT"))
+                if (sqlStatement.TrimStart().ToUpper().StartsWith("SELECT"))
                 {
                     DataTable table = new DataTable();
                     SqlDataAdapter da = new SqlDataAdapter(sqlStatement, this._con);
@@ -206,7 +206,6 @@ namespace IRepository.Imps
                     res.Result = null;
                     trans.Commit();
                 }
-                this._con.Close();
             }
             catch (SqlException e)
             {
@@ -218,7 +217,9 @@ namespace IRepository.Imps
                     trans.Rollback();
                     res.Message += ":Datas Rollback";
                 }
-                // Other exception types skip this close and propagate to the caller.
+            }
+            finally
+            {
                 this._con.Close();
             }
             return res;
