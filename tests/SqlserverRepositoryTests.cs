@@ -99,6 +99,8 @@ namespace IRepository.Tests
 
             Assert.Equal(1, inserted);
             Assert.Equal(1, count);
+            Assert.Throws<SqlException>(() => Handler.ExecuteNonQuery("insert into missing values (@id)", CommandType.Text, new SqlParameter("@id", 1)));
+            Assert.Throws<SqlException>(() => Handler.ExecuteScalar("select count(*) from missing", CommandType.Text));
         }
 
         [Fact]
@@ -130,6 +132,7 @@ namespace IRepository.Tests
 
             Assert.Equal(2, sale.Id);
             Assert.Equal(2.25, sale.Amount);
+            Assert.Throws<ArgumentException>(() => Handler.ExecuteEntity<Sale>("select name as amount from receipt", CommandType.Text));
         }
 
         [Fact]

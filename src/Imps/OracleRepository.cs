@@ -49,9 +49,9 @@ namespace IRepository.Imps
                 }
                 catch
                 {
-                    // Any failure, including a null scalar result, is reported as 0,
-                    // indistinguishable from a real zero.
-                    result = 0;
+                    // Any failure, including a DBNull result, reaches the caller, so it
+                    // can't be taken for a real zero.
+                    throw;
                 }
             }
             return result;
@@ -68,10 +68,10 @@ namespace IRepository.Imps
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
                     _con.Open();
-                    // Returns rows affected; stays 0 when the command throws.
+                    // Returns rows affected; a failure reaches the caller.
                     result = _cmd.ExecuteNonQuery();
                 }
-                catch { }
+                catch { throw; }
             }
             return result;
         }
@@ -101,14 +101,14 @@ namespace IRepository.Imps
                             if (value == null || value == System.DBNull.Value)    // 表中没有此列 or 表中字段为 null
                                 break;
                             // The column type must be assignable to the property type; a mismatch
-                            // ends the mapping and returns the partly filled object.
+                            // throws, so no partly filled object is returned.
                             prop.SetValue(ent, value, null);
                             break;
                         }
                     }
                 }
             }
-            catch{}
+            catch{ throw; }
             return ent;
         }
 

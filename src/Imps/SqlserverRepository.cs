@@ -45,9 +45,9 @@ namespace IRepository.Imps
                 }
                 catch
                 {
-                    // Any failure, including a null scalar result, is reported as 0,
-                    // indistinguishable from a real zero.
-                    result = 0;
+                    // Any failure, including a DBNull result, reaches the caller, so it
+                    // can't be taken for a real zero.
+                    throw;
                 }
             }
             return result;
@@ -66,7 +66,7 @@ namespace IRepository.Imps
                     _con.Open();
                     result = _cmd.ExecuteNonQuery();
                 }
-                catch { }
+                catch { throw; }
             }
             return result;
         }
@@ -103,7 +103,7 @@ namespace IRepository.Imps
             }
             catch
             {
-
+                throw;
             }
             return ent;
         }

@@ -41,7 +41,7 @@ namespace IRepository.Interface
                         object obj_instance = type.Assembly.CreateInstance(type.FullName, true, BindingFlags.CreateInstance, null, new object[] { db_Type }, null, null);
                         // Later calls with the same setting get this same instance, so one
                         // connection object is shared by all callers.
-                        _cacheRepositories.Add(db_Type, obj_instance);
+                        _cacheRepositories[db_Type] = obj_instance;
                         return obj_instance as IDBRepository;
                     }
                 }
@@ -61,7 +61,7 @@ namespace IRepository.Interface
         /// Keyed by the configured type string; static, so it lives for the whole application
         /// domain.
         /// </summary>
-        private static Hashtable _cacheRepositories = new Hashtable();
+        private static Hashtable _cacheRepositories = Hashtable.Synchronized(new Hashtable());
         /// <summary>
         /// data base type config params
         /// </summary>
