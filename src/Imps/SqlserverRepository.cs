@@ -82,13 +82,13 @@ namespace IRepository.Imps
             {
                 Type t = typeof(T);
                 ent = (T)Activator.CreateInstance(t);
-                PropertyInfo[] RangList = t.GetProperties();
-                foreach (PropertyInfo prop in RangList)
+                PropertyInfo[] properties = t.GetProperties();
+                foreach (PropertyInfo prop in properties)
                 {
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
-                        string fielName = reader.GetName(i);
-                        if (fielName.ToLower() == prop.Name.ToLower())
+                        string fieldName = reader.GetName(i);
+                        if (fieldName.ToLower() == prop.Name.ToLower())
                         {
                             object value = reader[prop.Name];
                             // Null database values leave the property at its default instead of
