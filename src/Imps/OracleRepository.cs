@@ -37,14 +37,14 @@ namespace IRepository.Imps
             int result = 0;
             // Each helper works on its own copy of the handler's connection and disposes only
             // that copy, so the handler's connection stays usable.
-            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
-            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
+            using (OracleConnection con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    _con.Open();
+                    con.Open();
                     result = Convert.ToInt32(_cmd.ExecuteScalar());
                 }
                 catch
@@ -60,14 +60,14 @@ namespace IRepository.Imps
         public int ExecuteNonQuery(string commandText, CommandType commandType, params OracleParameter[] param)
         {
             int result = 0;
-            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
-            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
+            using (OracleConnection con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    _con.Open();
+                    con.Open();
                     // Returns rows affected; a failure reaches the caller.
                     result = _cmd.ExecuteNonQuery();
                 }
@@ -116,12 +116,12 @@ namespace IRepository.Imps
         {
             // Stays default(T) when no rows come back.
             T tmpEnt = default(T);
-            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
-            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
+            using (OracleConnection con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, con))
             {
                 _cmd.CommandType = commandType;
                 _cmd.Parameters.AddRange(param);
-                _con.Open();
+                con.Open();
                 using (OracleDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 {
                     // Each row overwrites the previous one, so only the last row is returned.
@@ -137,14 +137,14 @@ namespace IRepository.Imps
         public List<T> ExecuteList<T>(string commandText, CommandType commandType, params OracleParameter[] param)
         {
             List<T> tmpList = new List<T>();
-            using (OracleConnection _con = (OracleConnection)((ICloneable)this._con).Clone())
-            using (OracleCommand _cmd = new OracleCommand(commandText, _con))
+            using (OracleConnection con = (OracleConnection)((ICloneable)this._con).Clone())
+            using (OracleCommand _cmd = new OracleCommand(commandText, con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    _con.Open();
+                    con.Open();
                     using (OracleDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                     {
                         while (reader.Read())
@@ -167,7 +167,7 @@ namespace IRepository.Imps
         public override ExeRes ExecuteSql(string sqlStatement)
         {
             ExeRes res = new ExeRes();
-            OracleTransaction _trans = null;
+            OracleTransaction trans = null;
             try
             {
                 if (_con.Equals(null))
@@ -203,13 +203,13 @@ namespace IRepository.Imps
                 {
                     // Only non-query statements run in a transaction; a failure rolls back before
                     // the connection closes.
-                    _trans = this._con.BeginTransaction();
-                    OracleCommand cmd = new OracleCommand(sqlStatement, this._con, _trans);
+                    trans = this._con.BeginTransaction();
+                    OracleCommand cmd = new OracleCommand(sqlStatement, this._con, trans);
                     int result = cmd.ExecuteNonQuery();
                     res.Code = 1;
                     res.Message = "NonQuery Sql Execute Success:[" + result.ToString() + "] Rows Effected";
                     res.Result = null;
-                    _trans.Commit();
+                    trans.Commit();
                 }
             }
             catch (OracleException e)
@@ -217,9 +217,9 @@ namespace IRepository.Imps
                 res.Code = 0;
                 res.Message = "Database Exception:" + e.Message;
                 res.Result = null;
-                if (_trans != null)
+                if (trans != null)
                 {
-                    _trans.Rollback();
+                    trans.Rollback();
                     res.Message += ":Datas Rollback";
                 }
             }

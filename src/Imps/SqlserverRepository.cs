@@ -33,14 +33,14 @@ namespace IRepository.Imps
             int result = 0;
             // Each helper works on its own copy of the handler's connection and disposes only
             // that copy, so the handler's connection stays usable.
-            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
-            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
+            using (SqlConnection con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    _con.Open();
+                    con.Open();
                     result = Convert.ToInt32(_cmd.ExecuteScalar());
                 }
                 catch
@@ -56,14 +56,14 @@ namespace IRepository.Imps
         public int ExecuteNonQuery(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             int result = 0;
-            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
-            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
+            using (SqlConnection con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    _con.Open();
+                    con.Open();
                     result = _cmd.ExecuteNonQuery();
                 }
                 catch { throw; }
@@ -111,12 +111,12 @@ namespace IRepository.Imps
         public T ExecuteEntity<T>(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             T tmpEnt = default(T);
-            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
-            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
+            using (SqlConnection con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, con))
             {
                 _cmd.CommandType = commandType;
                 _cmd.Parameters.AddRange(param);
-                _con.Open();
+                con.Open();
                 using (SqlDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 {
                     while (reader.Read())
@@ -132,14 +132,14 @@ namespace IRepository.Imps
         public List<T> ExecuteList<T>(string commandText, CommandType commandType, params SqlParameter[] param)
         {
             List<T> tmpList = new List<T>();
-            using (SqlConnection _con = (SqlConnection)((ICloneable)this._con).Clone())
-            using (SqlCommand _cmd = new SqlCommand(commandText, _con))
+            using (SqlConnection con = (SqlConnection)((ICloneable)this._con).Clone())
+            using (SqlCommand _cmd = new SqlCommand(commandText, con))
             {
                 try
                 {
                     _cmd.CommandType = commandType;
                     _cmd.Parameters.AddRange(param);
-                    _con.Open();
+                    con.Open();
                     using (SqlDataReader reader = _cmd.ExecuteReader(CommandBehavior.CloseConnection))
                     {
                         while (reader.Read())
